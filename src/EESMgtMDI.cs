@@ -13,6 +13,7 @@ namespace LanveTor
         private System.ComponentModel.IContainer components = null;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem settingsToolStripMenuItem;
+        private ToolStripMenuItem examTakersToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
 
         public EESMgtMDI()
@@ -52,6 +53,11 @@ namespace LanveTor
             ShowChild(new frmSettings());
         }
 
+        private void examTakersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowChild(new frmExamTaker());
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -70,6 +76,7 @@ namespace LanveTor
         {
             this.menuStrip1 = new MenuStrip();
             this.settingsToolStripMenuItem = new ToolStripMenuItem();
+            this.examTakersToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -78,6 +85,7 @@ namespace LanveTor
             // 
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
             this.settingsToolStripMenuItem,
+            this.examTakersToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -89,6 +97,12 @@ namespace LanveTor
             this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
             this.settingsToolStripMenuItem.Text = "Settings";
             this.settingsToolStripMenuItem.Click += new EventHandler(this.settingsToolStripMenuItem_Click);
+            // 
+            // examTakersToolStripMenuItem
+            // 
+            this.examTakersToolStripMenuItem.Name = "examTakersToolStripMenuItem";
+            this.examTakersToolStripMenuItem.Text = "Exam Takers";
+            this.examTakersToolStripMenuItem.Click += new EventHandler(this.examTakersToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
