@@ -14,6 +14,7 @@ namespace LanveTor
         private MenuStrip menuStrip1;
         private ToolStripMenuItem settingsToolStripMenuItem;
         private ToolStripMenuItem examTakersToolStripMenuItem;
+        private ToolStripMenuItem questionsToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
 
         public EESMgtMDI()
@@ -58,6 +59,11 @@ namespace LanveTor
             ShowChild(new frmExamTaker());
         }
 
+        private void questionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowChild(new frmQuestion());
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -77,6 +83,7 @@ namespace LanveTor
             this.menuStrip1 = new MenuStrip();
             this.settingsToolStripMenuItem = new ToolStripMenuItem();
             this.examTakersToolStripMenuItem = new ToolStripMenuItem();
+            this.questionsToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -86,6 +93,7 @@ namespace LanveTor
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
             this.settingsToolStripMenuItem,
             this.examTakersToolStripMenuItem,
+            this.questionsToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -103,6 +111,12 @@ namespace LanveTor
             this.examTakersToolStripMenuItem.Name = "examTakersToolStripMenuItem";
             this.examTakersToolStripMenuItem.Text = "Exam Takers";
             this.examTakersToolStripMenuItem.Click += new EventHandler(this.examTakersToolStripMenuItem_Click);
+            // 
+            // questionsToolStripMenuItem
+            // 
+            this.questionsToolStripMenuItem.Name = "questionsToolStripMenuItem";
+            this.questionsToolStripMenuItem.Text = "Questions";
+            this.questionsToolStripMenuItem.Click += new EventHandler(this.questionsToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
