@@ -15,6 +15,8 @@ namespace LanveTor
         private ToolStripMenuItem settingsToolStripMenuItem;
         private ToolStripMenuItem examTakersToolStripMenuItem;
         private ToolStripMenuItem questionsToolStripMenuItem;
+        private ToolStripMenuItem examSummaryToolStripMenuItem;
+        private ToolStripMenuItem resultsToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
 
         public EESMgtMDI()
@@ -64,6 +66,18 @@ namespace LanveTor
             ShowChild(new frmQuestion());
         }
 
+        private void examSummaryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmReport frm = new frmReport(true);
+            frm.Text = "Exam Summary";
+            ShowChild(frm);
+        }
+
+        private void resultsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowChild(new frmResult());
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -84,6 +98,8 @@ namespace LanveTor
             this.settingsToolStripMenuItem = new ToolStripMenuItem();
             this.examTakersToolStripMenuItem = new ToolStripMenuItem();
             this.questionsToolStripMenuItem = new ToolStripMenuItem();
+            this.examSummaryToolStripMenuItem = new ToolStripMenuItem();
+            this.resultsToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -94,6 +110,8 @@ namespace LanveTor
             this.settingsToolStripMenuItem,
             this.examTakersToolStripMenuItem,
             this.questionsToolStripMenuItem,
+            this.examSummaryToolStripMenuItem,
+            this.resultsToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -117,6 +135,18 @@ namespace LanveTor
             this.questionsToolStripMenuItem.Name = "questionsToolStripMenuItem";
             this.questionsToolStripMenuItem.Text = "Questions";
             this.questionsToolStripMenuItem.Click += new EventHandler(this.questionsToolStripMenuItem_Click);
+            // 
+            // examSummaryToolStripMenuItem
+            // 
+            this.examSummaryToolStripMenuItem.Name = "examSummaryToolStripMenuItem";
+            this.examSummaryToolStripMenuItem.Text = "Exam Summary";
+            this.examSummaryToolStripMenuItem.Click += new EventHandler(this.examSummaryToolStripMenuItem_Click);
+            // 
+            // resultsToolStripMenuItem
+            // 
+            this.resultsToolStripMenuItem.Name = "resultsToolStripMenuItem";
+            this.resultsToolStripMenuItem.Text = "Results";
+            this.resultsToolStripMenuItem.Click += new EventHandler(this.resultsToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 

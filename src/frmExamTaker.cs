@@ -15,6 +15,7 @@ namespace LanveTor
         private ToolStripButton newToolStripButton;
         private ToolStripButton saveToolStripButton;
         private ToolStripButton deleteToolStripButton;
+        private ToolStripButton examResultToolStripButton;
         private ToolStripButton closeToolStripButton;
         private GroupBox groupBox1;
         private Label label1;
@@ -80,6 +81,15 @@ namespace LanveTor
             txtSchoolLastAttended.Text = "";
             dtpDateOfExam.Value = DateTime.Today;
             operation = 1;
+        }
+
+        /// <summary>
+        /// The exam taker that the fields show
+        /// </summary>
+        private ExamTaker ShownExamTaker()
+        {
+            return new ExamTaker(txtId.Text, txtLastName.Text.Trim(), txtFirstName.Text.Trim(), txtMiddleName.Text.Trim(), cboGender.Text,
+                txtCourseApplied.Text.Trim(), txtSchoolLastAttended.Text.Trim(), dtpDateOfExam.Value.Date, txtCampus.Text.Trim());
         }
 
         private void frmExamTaker_Load(object sender, EventArgs e)
@@ -154,9 +164,7 @@ namespace LanveTor
                     throw new Exception("Invalid Exam Taker.");
                 }
 
-                ExamTaker oExamTaker = new ExamTaker(txtId.Text, txtLastName.Text.Trim(), txtFirstName.Text.Trim(), txtMiddleName.Text.Trim(), cboGender.Text,
-                    txtCourseApplied.Text.Trim(), txtSchoolLastAttended.Text.Trim(), dtpDateOfExam.Value.Date, txtCampus.Text.Trim());
-                if (oExamTaker.SaveExamTaker(operation) == true)
+                if (ShownExamTaker().SaveExamTaker(operation) == true)
                 {
                     // The taker now exists, so a further save edits it.
                     operation = 0;
@@ -199,6 +207,25 @@ namespace LanveTor
             }
         }
 
+        private void examResultToolStripButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                frmReport frm = new frmReport(false);
+                frm.MdiParent = this.MdiParent;
+                frm.Text = "Exam Result";
+                frm.Show();
+                new ExamReport(frm.rvReport, "LanveTor.Reports.ExamReport.rdlc", ShownExamTaker()).RunReport();
+                Cursor.Current = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(ex.Message);
+            }
+        }
+
         private void closeToolStripButton_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -219,6 +246,7 @@ namespace LanveTor
             this.newToolStripButton = new ToolStripButton();
             this.saveToolStripButton = new ToolStripButton();
             this.deleteToolStripButton = new ToolStripButton();
+            this.examResultToolStripButton = new ToolStripButton();
             this.closeToolStripButton = new ToolStripButton();
             this.groupBox1 = new GroupBox();
             this.label1 = new Label();
@@ -254,7 +282,8 @@ namespace LanveTor
             this.closeToolStripButton,
             this.newToolStripButton,
             this.saveToolStripButton,
-            this.deleteToolStripButton});
+            this.deleteToolStripButton,
+            this.examResultToolStripButton});
             this.toolStrip1.Size = new Size(984, 70);
             // 
             // newToolStripButton
@@ -278,6 +307,12 @@ namespace LanveTor
             this.deleteToolStripButton.Size = new Size(52, 67);
             this.deleteToolStripButton.Text = "Delete";
             this.deleteToolStripButton.Click += new EventHandler(this.deleteToolStripButton_Click);
+            // 
+            // examResultToolStripButton
+            // 
+            this.examResultToolStripButton.Size = new Size(80, 67);
+            this.examResultToolStripButton.Text = "Exam Result";
+            this.examResultToolStripButton.Click += new EventHandler(this.examResultToolStripButton_Click);
             // 
             // closeToolStripButton
             // 
