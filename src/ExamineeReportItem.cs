@@ -45,21 +45,27 @@ namespace LanveTor
             // hastaken=1 limits the list to takers who have finished the exam.
             sql = "SELECT * FROM taker INNER JOIN examination ON taker.idtaker=examination.idtaker WHERE hastaken=1 ORDER BY taker.idtaker";
             this.dbOpen();
-            dr = new MySqlCommand(sql, dbCon).ExecuteReader();
-
-            while (dr.Read())
+            try
             {
-                ExamineeReportItem r = new ExamineeReportItem();
-                r.LastName = dr["lastname"].ToString();
-                r.FirstName = dr["firstname"].ToString();
-                r.MiddleName = dr["middlename"].ToString();
-                r.Gender = dr["gender"].ToString();
-                // Goes through a string, so a NULL score gives an empty string and Convert.ToInt32
-                // throws.
-                r.Score = Convert.ToInt32(dr["score"].ToString());
-                lstreport.Add(r);
+                dr = new MySqlCommand(sql, dbCon).ExecuteReader();
+
+                while (dr.Read())
+                {
+                    ExamineeReportItem r = new ExamineeReportItem();
+                    r.LastName = dr["lastname"].ToString();
+                    r.FirstName = dr["firstname"].ToString();
+                    r.MiddleName = dr["middlename"].ToString();
+                    r.Gender = dr["gender"].ToString();
+                    // Goes through a string, so a NULL score gives an empty string and Convert.ToInt32
+                    // throws.
+                    r.Score = Convert.ToInt32(dr["score"].ToString());
+                    lstreport.Add(r);
+                }
             }
-            this.dbClose();
+            finally
+            {
+                this.dbClose();
+            }
 
             return lstreport;
 
@@ -84,22 +90,28 @@ namespace LanveTor
             // both end dates.
             sql = "SELECT * FROM taker INNER JOIN examination ON taker.idtaker=examination.idtaker WHERE (dateofexam BETWEEN DATE(@fromdate) AND DATE(@todate)) AND hastaken=1 ORDER BY taker.idtaker";
             this.dbOpen();
-            MySqlCommand cmd = new MySqlCommand(sql, dbCon);
-            cmd.Parameters.AddWithValue("@fromdate", fromDate);
-            cmd.Parameters.AddWithValue("@todate", toDate);
-            dr = cmd.ExecuteReader();
-
-            while (dr.Read())
+            try
             {
-                ExamineeReportItem r = new ExamineeReportItem();
-                r.LastName = dr["lastname"].ToString();
-                r.FirstName = dr["firstname"].ToString();
-                r.MiddleName = dr["middlename"].ToString();
-                r.Gender = dr["gender"].ToString();
-                r.Score = Convert.ToInt32(dr["score"].ToString());
-                lstreport.Add(r);
+                MySqlCommand cmd = new MySqlCommand(sql, dbCon);
+                cmd.Parameters.AddWithValue("@fromdate", fromDate);
+                cmd.Parameters.AddWithValue("@todate", toDate);
+                dr = cmd.ExecuteReader();
+
+                while (dr.Read())
+                {
+                    ExamineeReportItem r = new ExamineeReportItem();
+                    r.LastName = dr["lastname"].ToString();
+                    r.FirstName = dr["firstname"].ToString();
+                    r.MiddleName = dr["middlename"].ToString();
+                    r.Gender = dr["gender"].ToString();
+                    r.Score = Convert.ToInt32(dr["score"].ToString());
+                    lstreport.Add(r);
+                }
             }
-            this.dbClose();
+            finally
+            {
+                this.dbClose();
+            }
 
             return lstreport;
 

@@ -76,22 +76,28 @@ namespace LanveTor
             string sql = "SELECT * FROM taker INNER JOIN examination ON taker.idtaker=examination.idtaker INNER JOIN result ON taker.idtaker=result.idtaker " +
                 "WHERE hastaken=1 ORDER BY taker.idtaker";
             this.dbOpen();
-            MySqlDataReader dr = new MySqlCommand(sql, dbCon).ExecuteReader();
-
-            while (dr.Read())
+            try
             {
-                Result r = new Result();
-                r.Id = dr["idtaker"].ToString();
-                r.LastName = dr["lastname"].ToString();
-                r.FirstName = dr["firstname"].ToString();
-                r.MiddleName = dr["middlename"].ToString();
-                r.Gender = dr["gender"].ToString();
-                r.Score = Convert.ToInt32(dr["score"]);
-                r.GPA = Convert.ToSingle(dr["gpa"]);
-                r.Interview = Convert.ToSingle(dr["interview"]);
-                lstresult.Add(r);
+                MySqlDataReader dr = new MySqlCommand(sql, dbCon).ExecuteReader();
+
+                while (dr.Read())
+                {
+                    Result r = new Result();
+                    r.Id = dr["idtaker"].ToString();
+                    r.LastName = dr["lastname"].ToString();
+                    r.FirstName = dr["firstname"].ToString();
+                    r.MiddleName = dr["middlename"].ToString();
+                    r.Gender = dr["gender"].ToString();
+                    r.Score = Convert.ToInt32(dr["score"]);
+                    r.GPA = Convert.ToSingle(dr["gpa"]);
+                    r.Interview = Convert.ToSingle(dr["interview"]);
+                    lstresult.Add(r);
+                }
             }
-            this.dbClose();
+            finally
+            {
+                this.dbClose();
+            }
 
             return lstresult;
         }

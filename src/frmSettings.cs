@@ -252,7 +252,7 @@ namespace LanveTor
             this.txtDuration.Name = "txtDuration";
             this.txtDuration.Size = new Size(100, 20);
             this.txtDuration.TabIndex = 2;
-            this.txtDuration.Text = "4800";
+            this.txtDuration.Text = "80";
             this.txtDuration.TextAlign = HorizontalAlignment.Center;
             // 
             // label3
@@ -535,7 +535,7 @@ namespace LanveTor
             this.txtPercentInterview.Name = "txtPercentInterview";
             this.txtPercentInterview.Size = new Size(67, 20);
             this.txtPercentInterview.TabIndex = 7;
-            this.txtPercentInterview.Text = "30%";
+            this.txtPercentInterview.Text = "30";
             this.txtPercentInterview.TextAlign = HorizontalAlignment.Center;
             // 
             // label12
@@ -554,7 +554,7 @@ namespace LanveTor
             this.txtPercentGPA.Name = "txtPercentGPA";
             this.txtPercentGPA.Size = new Size(67, 20);
             this.txtPercentGPA.TabIndex = 5;
-            this.txtPercentGPA.Text = "30%";
+            this.txtPercentGPA.Text = "30";
             this.txtPercentGPA.TextAlign = HorizontalAlignment.Center;
             // 
             // label10
@@ -573,7 +573,7 @@ namespace LanveTor
             this.txtPercentExam.Name = "txtPercentExam";
             this.txtPercentExam.Size = new Size(67, 20);
             this.txtPercentExam.TabIndex = 3;
-            this.txtPercentExam.Text = "40%";
+            this.txtPercentExam.Text = "40";
             this.txtPercentExam.TextAlign = HorizontalAlignment.Center;
             // 
             // frmSettings
