@@ -41,7 +41,7 @@ namespace LanveTor
         /// <summary>
         /// Randomize the items
         /// </summary>
-        private int RandomizeItems(int numberofitems, System.Random random, int[] items)
+        private int RandomizeItems(int numberofitems, Random random, int[] items)
         {
             // Picks a 1-based slot that is still empty (zero) in items and returns it.
             int i;
@@ -200,7 +200,7 @@ namespace LanveTor
                                 int newItem = RandomizeItems(dt.Rows.Count, r, items);
                                 // Example with ids 7, 9, 12: they might land as [12, 7, 9], stored
                                 // as item numbers 1, 2, 3.
-                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0].ToString());
+                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0]);
                             }
                         }
                         else
@@ -235,7 +235,7 @@ namespace LanveTor
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 int newItem = RandomizeItems(dt.Rows.Count, r, items);
-                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0].ToString());
+                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0]);
                             }
                         }
                         else
@@ -267,7 +267,7 @@ namespace LanveTor
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 int newItem = RandomizeItems(dt.Rows.Count, r, items);
-                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0].ToString());
+                                items[newItem - 1] = Convert.ToInt32(dt.Rows[i][0]);
                             }
                         }
                         else

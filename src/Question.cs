@@ -16,32 +16,32 @@ namespace LanveTor
         #region Read-Write Properties
 
         /// <summary>
-        /// Gets or sets the QuestionItem value of the exam taker
+        /// Gets or sets the QuestionItem value of the question
         /// </summary>
         public string QuestionItem { get; set; }
 
         /// <summary>
-        /// Gets or sets the Choice1 value of the exam taker
+        /// Gets or sets the Choice1 value of the question
         /// </summary>
         public string Choice1 { get; set; }
 
         /// <summary>
-        /// Gets or sets the Choice2 value of the exam taker
+        /// Gets or sets the Choice2 value of the question
         /// </summary>
         public string Choice2 { get; set; }
 
         /// <summary>
-        /// Gets or sets the Choice3 value of the exam taker
+        /// Gets or sets the Choice3 value of the question
         /// </summary>
         public string Choice3 { get; set; }
 
         /// <summary>
-        /// Gets or sets the Choice4 value of the exam taker
+        /// Gets or sets the Choice4 value of the question
         /// </summary>
         public string Choice4 { get; set; }
 
         /// <summary>
-        /// Gets or sets the Answer value of the exam taker
+        /// Gets or sets the Answer value of the question
         /// </summary>
         public string Answer { get; set; }
 
@@ -81,11 +81,11 @@ namespace LanveTor
             // Empty image blobs come back as NULL so the grid treats them as no picture.
             string sql = "SELECT idquestion as ID, questionitem as QUESTION, choice1 as CHOICE1, choice2 as CHOICE2, choice3 as CHOICE3, choice4 as CHOICE4, answer as ANSWER, subject as SUBJECT, IF(image='',NULL,image) as IMAGE FROM question";
             dbOpen();
-            MySqlDataAdapter sdr = new MySqlDataAdapter(new MySqlCommand(sql, dbCon));
+            MySqlDataAdapter da = new MySqlDataAdapter(new MySqlCommand(sql, dbCon));
             DataTable dt = new DataTable();
-            sdr.Fill(dt);
+            da.Fill(dt);
             dbClose();
-            sdr.Dispose();
+            da.Dispose();
             return dt;
         }
 
