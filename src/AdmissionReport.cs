@@ -9,7 +9,7 @@ namespace LanveTor
         #region Constructors
 
         /// <summary>
-        /// Constructor for Exam result reports
+        /// Constructor for the admission report
         /// </summary>
         /// <param name="rv"></param>
         /// <param name="report"></param>
